@@ -127,8 +127,7 @@ namespace Java.Interop {
 		static IntPtr Utf8 (string value) => Marshal.StringToCoTaskMemUTF8 (value);
 
 		/// <summary>
-		/// A global reference to the class; the class loader of this JVM's class path is asked, so
-		/// no local reference is left behind.
+		/// A global reference to the class; the local one that FindClass gives is released.
 		/// </summary>
 		internal static IntPtr FindClass (string name)
 		{
