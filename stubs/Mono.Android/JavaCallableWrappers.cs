@@ -11,6 +11,7 @@ using Android.Runtime;
 namespace Java.Interop {
 	internal static unsafe class JavaCallableWrappers {
 		static readonly Dictionary<Type, IntPtr> classes = new Dictionary<Type, IntPtr> ();
+		static readonly JniPeerMembers compiler = new JniPeerMembers ("mono/android/CallableWrapperCompiler", typeof (JavaCallableWrappers));
 
 		static RegisterAttribute? BoundAs (Type type) =>
 			type.GetCustomAttribute<RegisterAttribute> (false) is { DoNotGenerateAcw: true } register ? register : null;
@@ -66,7 +67,6 @@ namespace Java.Interop {
 			}
 			source.AppendLine ("}");
 
-			var compiler = new JniPeerMembers ("mono/android/CallableWrapperCompiler", typeof (JavaCallableWrappers));
 			IntPtr javaName = Jni.NewString (name), javaSource = Jni.NewString (source.ToString ());
 			try {
 				var args = stackalloc JniArgumentValue [2] { new JniArgumentValue (javaName), new JniArgumentValue (javaSource) };

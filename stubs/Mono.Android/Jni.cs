@@ -142,22 +142,20 @@ namespace Java.Interop {
 			}
 		}
 
-		internal static IntPtr GetMethodID (IntPtr type, string name, string signature, bool isStatic)
-		{
-			IntPtr n = Utf8 (name), s = Utf8 (signature);
-			try {
-				return Checked (((delegate* unmanaged<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr>) Fn (isStatic ? 113 : 33)) (Env, type, n, s));
-			} finally {
-				Marshal.FreeCoTaskMem (n);
-				Marshal.FreeCoTaskMem (s);
-			}
-		}
+		internal static IntPtr GetMethodID (IntPtr type, string name, string signature, bool isStatic) =>
+			GetMemberID (isStatic ? 113 : 33, type, name, signature);
 
-		internal static IntPtr GetStaticFieldID (IntPtr type, string name, string signature)
+		internal static IntPtr GetStaticFieldID (IntPtr type, string name, string signature) =>
+			GetMemberID (144, type, name, signature);
+
+		/// <summary>
+		/// GetMethodID, GetStaticMethodID or GetStaticFieldID, by the index of the JNI function.
+		/// </summary>
+		static IntPtr GetMemberID (int function, IntPtr type, string name, string signature)
 		{
 			IntPtr n = Utf8 (name), s = Utf8 (signature);
 			try {
-				return Checked (((delegate* unmanaged<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr>) Fn (144)) (Env, type, n, s));
+				return Checked (((delegate* unmanaged<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr>) Fn (function)) (Env, type, n, s));
 			} finally {
 				Marshal.FreeCoTaskMem (n);
 				Marshal.FreeCoTaskMem (s);
@@ -261,16 +259,12 @@ namespace Java.Interop {
 			return result;
 		}
 
-		internal static IJavaPeerable? PeerOf (IntPtr handle)
+		internal static IJavaPeerable? PeerOf (IntPtr handle) => PeerOf (IdentityHashCode (handle), handle);
+
+		static IJavaPeerable? PeerOf (int hash, IntPtr handle)
 		{
-			var hash = IdentityHashCode (handle);
-			lock (peers) {
-				if (peers.TryGetValue (hash, out var list))
-					foreach (var peer in list)
-						if (IsSameObject (peer.PeerReference.Handle, handle))
-							return peer;
-			}
-			return null;
+			lock (peers)
+				return peers.TryGetValue (hash, out var list) ? list.Find (p => IsSameObject (p.PeerReference.Handle, handle)) : null;
 		}
 
 		/// <summary>
@@ -285,10 +279,11 @@ namespace Java.Interop {
 			Release (handle, transfer);
 			var hash = IdentityHashCode (global);
 			lock (peers) {
-				if (!peers.TryGetValue (hash, out var list))
-					peers [hash] = list = new List<IJavaPeerable> ();
-				if (!list.Exists (p => IsSameObject (p.PeerReference.Handle, global)))
+				if (PeerOf (hash, global) == null) {
+					if (!peers.TryGetValue (hash, out var list))
+						peers [hash] = list = new List<IJavaPeerable> ();
 					list.Add (peer);
+				}
 			}
 			return global;
 		}
