@@ -16,6 +16,17 @@ public class ManagedPeerTests
         public override string? ConfigUrl => "https://managed.test/config";
     }
 
+    class FailingAuthorization : Authorization
+    {
+        public readonly Java.Lang.Exception NoConfigUrl = new Java.Lang.Exception("no config url");
+
+        public FailingAuthorization() : base("raw") { }
+
+        public override string? Bearer => throw new System.InvalidOperationException("no bearer");
+
+        public override string? ConfigUrl => throw NoConfigUrl;
+    }
+
     class Card : PaymentMethod
     {
         public Card() { }
@@ -86,6 +97,16 @@ public class ManagedPeerTests
 
         Assert.Equal("managed-bearer", java.Bearer);
         Assert.Equal("https://managed.test/config", java.ConfigUrl);
+    }
+
+    [Fact]
+    public void AManagedOverrideThatThrowsGivesJavaAnException()
+    {
+        var authorization = new FailingAuthorization();
+        var java = new AuthorizationInvoker(authorization.Handle, JniHandleOwnership.DoNotTransfer);
+
+        Assert.Contains("no bearer", Assert.Throws<Java.Lang.Exception>(() => java.Bearer).Message);
+        Assert.Same(authorization.NoConfigUrl, Assert.Throws<Java.Lang.Exception>(() => java.ConfigUrl));
     }
 
     [Fact]

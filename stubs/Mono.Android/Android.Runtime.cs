@@ -1,5 +1,7 @@
 // Stand-in for the Android.Runtime part of Mono.Android that the binding calls.
 using System;
+using System.Linq;
+using System.Linq.Expressions;
 using Java.Interop;
 
 namespace Android.Runtime {
@@ -49,9 +51,19 @@ namespace Android.Runtime {
 
 	public static class JNINativeWrapper {
 		/// <summary>
-		/// The marshal method itself is handed to RegisterNatives; the caller keeps it alive.
+		/// Wraps a marshal method for RegisterNatives, so that an exception it throws is raised in
+		/// Java, not let out into the JVM's frames; the caller keeps the wrapper alive.
 		/// </summary>
-		public static Delegate CreateDelegate (Delegate dlg) => dlg;
+		public static Delegate CreateDelegate (Delegate dlg)
+		{
+			var invoke = dlg.GetType ().GetMethod ("Invoke")!;
+			var parameters = invoke.GetParameters ().Select (p => Expression.Parameter (p.ParameterType, p.Name)).ToArray ();
+			var error = Expression.Parameter (typeof (Exception), "e");
+			var raise = Expression.Call (((Action<Exception>) Jni.Throw).Method, error);
+			var body = Expression.TryCatch (Expression.Invoke (Expression.Constant (dlg), parameters),
+				Expression.Catch (error, Expression.Block (invoke.ReturnType, raise, Expression.Default (invoke.ReturnType))));
+			return Expression.Lambda (dlg.GetType (), body, parameters).Compile ();
+		}
 	}
 
 	public static class JNIEnv {

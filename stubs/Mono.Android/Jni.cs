@@ -16,7 +16,7 @@ namespace Java.Interop {
 
 		static IntPtr vm;
 		[ThreadStatic] static IntPtr env;
-		static IntPtr system_class, exception_class;
+		static IntPtr system_class, exception_class, runtime_exception_class;
 		static IntPtr identity_hash_code;
 
 		/// <summary>
@@ -116,6 +116,23 @@ namespace Java.Interop {
 			if (((delegate* unmanaged<IntPtr, IntPtr, IntPtr, byte>) Fn (32)) (Env, ex, exception_class) != 0)
 				throw global::Java.Lang.Object.GetObject<global::Java.Lang.Exception> (ex, JniHandleOwnership.TransferLocalRef)!;
 			throw global::Java.Lang.Object.GetObject<global::Java.Lang.Throwable> (ex, JniHandleOwnership.TransferLocalRef)!;
+		}
+
+		/// <summary>
+		/// Raises a managed exception in Java: a Java exception's own object, else a
+		/// java.lang.RuntimeException with the exception's text.
+		/// </summary>
+		internal static void Throw (Exception e)
+		{
+			if (e is global::Java.Lang.Throwable throwable) {
+				((delegate* unmanaged<IntPtr, IntPtr, int>) Fn (13)) (Env, throwable.Handle);
+				return;
+			}
+			if (runtime_exception_class == IntPtr.Zero)
+				runtime_exception_class = FindClass ("java/lang/RuntimeException");
+			var message = Utf8 (e.ToString ());
+			((delegate* unmanaged<IntPtr, IntPtr, IntPtr, int>) Fn (14)) (Env, runtime_exception_class, message);
+			Marshal.FreeCoTaskMem (message);
 		}
 
 		static T Checked<T> (T value)
