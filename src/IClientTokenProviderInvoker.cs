@@ -40,13 +40,13 @@ namespace Com.Belvitia.Api
             return cb_getClientToken_GetClientToken_Lcom_belvitia_api_ClientTokenCallback_;
         }
 
-        static void n_GetClientToken_Lcom_belvitia_api_ClientTokenCallback_(IntPtr jnienv, IntPtr native__this, IntPtr native__callback)
+        static void n_GetClientToken_Lcom_belvitia_api_ClientTokenCallback_(IntPtr jnienv, IntPtr native__this, IntPtr native_callback)
         {
             var __this = global::Java.Lang.Object.GetObject<global::Com.Belvitia.Api.IClientTokenProvider>(jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             // The callback argument is wrapped without taking ownership. The null-forgiving
             // operator does not stop a null from Java from reaching GetClientToken.
-            var p0 = global::Java.Lang.Object.GetObject<global::Com.Belvitia.Api.IClientTokenCallback>(native__callback, JniHandleOwnership.DoNotTransfer)!;
-            __this.GetClientToken(p0);
+            var callback = global::Java.Lang.Object.GetObject<global::Com.Belvitia.Api.IClientTokenCallback>(native_callback, JniHandleOwnership.DoNotTransfer)!;
+            __this.GetClientToken(callback);
         }
 #pragma warning restore CS0169
 
