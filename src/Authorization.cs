@@ -41,7 +41,7 @@ namespace Com.Belvitia.Api {
 		{
 			// A Java-side construction of a managed subclass already attached a handle before this
 			// constructor ran; creating a second Java object here would orphan the first.
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 
 			IntPtr native_authorization = JNIEnv.NewString (authorization);
@@ -50,7 +50,7 @@ namespace Com.Belvitia.Api {
 				__args [0] = new JniArgumentValue (native_authorization);
 				// The runtime type of this, not Authorization, is passed so a managed subclass
 				// gets its own Java callable wrapper class instantiated.
-				var __r = _members.InstanceMethods.StartCreateInstance ("(Ljava/lang/String;)V", ((object) this).GetType (), __args);
+				var __r = _members.InstanceMethods.StartCreateInstance ("(Ljava/lang/String;)V", GetType (), __args);
 				// The handle is set between StartCreateInstance and FinishCreateInstance so that
 				// Java calls made back during the Java constructor can already find this managed
 				// peer.

@@ -59,7 +59,7 @@ namespace Com.Belvitia.Api {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				// A null context is passed as a Java null, and the Java constructor decides what
 				// to do with it.
-				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : context.Handle);
 				var __r = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;)V", GetType (), __args);
 				// TransferLocalRef hands the new local reference to this wrapper, so it must not
 				// be deleted here as well.
@@ -89,7 +89,7 @@ namespace Com.Belvitia.Api {
 			var native_tokenizationKey = global::Android.Runtime.JNIEnv.NewString (tokenizationKey);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : context.Handle);
 				__args [1] = new JniArgumentValue (native_tokenizationKey);
 				var __r = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;Ljava/lang/String;)V", GetType (), __args);
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
@@ -116,7 +116,7 @@ namespace Com.Belvitia.Api {
 			var native_returnUrlScheme = global::Android.Runtime.JNIEnv.NewString (returnUrlScheme);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
-				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : context.Handle);
 				__args [1] = new JniArgumentValue (native_tokenizationKey);
 				__args [2] = new JniArgumentValue (native_returnUrlScheme);
 				var __r = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;)V", GetType (), __args);
@@ -144,7 +144,7 @@ namespace Com.Belvitia.Api {
 			var native_sessionId = global::Android.Runtime.JNIEnv.NewString (sessionId);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [4];
-				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : context.Handle);
 				__args [1] = new JniArgumentValue (native_returnUrlScheme);
 				__args [2] = new JniArgumentValue (native_integrationType);
 				__args [3] = new JniArgumentValue (native_sessionId);
@@ -172,7 +172,7 @@ namespace Com.Belvitia.Api {
 			var native_sessionId = global::Android.Runtime.JNIEnv.NewString (sessionId);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [5];
-				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : context.Handle);
 				__args [1] = new JniArgumentValue (native_returnUrlScheme);
 				__args [2] = new JniArgumentValue (native_integrationType);
 				__args [3] = new JniArgumentValue (native_sessionId);
@@ -209,7 +209,7 @@ namespace Com.Belvitia.Api {
 			var native_initialAuthString = global::Android.Runtime.JNIEnv.NewString (initialAuthString);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [6];
-				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : context.Handle);
 				__args [1] = new JniArgumentValue (native_returnUrlScheme);
 				__args [2] = new JniArgumentValue (native_integrationType);
 				__args [3] = new JniArgumentValue (native_sessionId);
@@ -371,7 +371,7 @@ namespace Com.Belvitia.Api {
 			var native_initialAuthString = global::Android.Runtime.JNIEnv.NewString (initialAuthString);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [6];
-				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : context.Handle);
 				__args [1] = new JniArgumentValue (native_returnUrlScheme);
 				__args [2] = new JniArgumentValue (native_integrationType);
 				__args [3] = new JniArgumentValue (native_sessionId);

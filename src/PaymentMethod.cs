@@ -76,7 +76,7 @@ namespace Com.Belvitia.Api
 
                 // Passing the runtime type lets a managed subclass be created through its own Java
                 // callable wrapper instead of the base Java class.
-                var __o = _members.InstanceMethods.StartCreateInstance(__id, ((object)this).GetType(), null);
+                var __o = _members.InstanceMethods.StartCreateInstance(__id, GetType(), null);
                 // The new local reference is handed to this peer, which then becomes its owner.
                 SetHandle(__o.Handle, JniHandleOwnership.TransferLocalRef);
                 _members.InstanceMethods.FinishCreateInstance(__id, this, null);
@@ -103,8 +103,8 @@ namespace Com.Belvitia.Api
                 const string __id = "(Landroid/os/Parcel;)V";
                 var __args = stackalloc JniArgumentValue[1];
                 // A null parcel is passed to the Java constructor as a null reference.
-                __args[0] = new JniArgumentValue(((global::Java.Lang.Object?) parcel)?.Handle ?? IntPtr.Zero);
-                var __o = _members.InstanceMethods.StartCreateInstance(__id, ((object)this).GetType(), __args);
+                __args[0] = new JniArgumentValue(parcel?.Handle ?? IntPtr.Zero);
+                var __o = _members.InstanceMethods.StartCreateInstance(__id, GetType(), __args);
                 SetHandle(__o.Handle, JniHandleOwnership.TransferLocalRef);
                 _members.InstanceMethods.FinishCreateInstance(__id, this, __args);
             }
@@ -314,7 +314,7 @@ namespace Com.Belvitia.Api
                 var __args = stackalloc JniArgumentValue[2];
                 // A null destination parcel is passed to Java as a null reference. The flags value
                 // is passed through unchanged.
-                __args[0] = new JniArgumentValue(((global::Java.Lang.Object?) dest)?.Handle ?? IntPtr.Zero);
+                __args[0] = new JniArgumentValue(dest?.Handle ?? IntPtr.Zero);
                 __args[1] = new JniArgumentValue(flags);
                 // A virtual call, so a Java override of writeToParcel is honoured.
                 _members.InstanceMethods.InvokeVirtualVoidMethod(__id, this, __args);
